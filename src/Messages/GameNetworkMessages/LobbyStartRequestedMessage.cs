@@ -1,0 +1,8 @@
+using MemoryPack;
+
+namespace OmniBonk.Common.Messages.GameNetworkMessages;
+
+[MemoryPackable]
+public partial class LobbyStartRequested: IGameNetworkMessage
+{
+}
