@@ -1,0 +1,9 @@
+using MemoryPack;
+
+namespace OmniBonk.Common.Messages
+{
+    [MemoryPackable]
+    public partial class SpawnedDexecutionerProjectile : AbstractSpawnedProjectile
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace OmniBonk.Common;
+
+public enum NetworkModeType
+{
+	Steam,
+}
+
+public enum Role
+{
+	Host,
+	Client,
+}
